@@ -1,0 +1,99 @@
+using System;
+using System.Collections.Specialized;
+using System.Reflection;
+using System.Windows.Forms;
+using SimpleDailyTaskTimer;
+using Ortak = SimpleDailyTaskTimer.Surum._2.Ortak;
+
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
+namespace SimpleDailyTaskTimer.Tests
+{
+    /// <summary>
+    /// Saves settings through the program's own Ayarlar.Kaydet and opens the DailyTasks form the
+    /// way Program.Main does; private controls and handlers are reached by reflection.
+    /// </summary>
+    public static class Planner
+    {
+        /// <summary>
+        /// Working hours 09:00-18:00, lunch 12:30-13:30, English, every option off but keep tasks,
+        /// sound on. Each task is a name and a duration in minutes, 0 for automatic.
+        /// </summary>
+        public static Ortak.Ayarlar Save(Action<Ortak.Ayarlar> change, params object[] tasks)
+        {
+            Ortak.Ayarlar ayarlar = new Ortak.Ayarlar();
+            ayarlar.MesaiBaslangic = new Time(9, 0);
+            ayarlar.MesaiBitis = new Time(18, 0);
+            ayarlar.TatilBaslangic = new Time(12, 30);
+            ayarlar.TatilBitis = new Time(13, 30);
+            ayarlar.ArayuzDil = Ortak.Ayarlar.Dil.English;
+            ayarlar.GorevleriSakla = true;
+            ayarlar.AlarmCal = true;
+            ayarlar.Gorevler = new StringCollection();
+            ayarlar.Sureler = new StringCollection();
+            for (int i = 0; i < tasks.Length; i += 2)
+            {
+                ayarlar.Gorevler.Add((string)tasks[i]);
+                ayarlar.Sureler.Add(tasks[i + 1].ToString());
+            }
+            if (change != null) change(ayarlar);
+            new Surum._2.KontrolKatmani.Ayarlar().Kaydet(ayarlar);
+            return ayarlar;
+        }
+
+        /// <summary>
+        /// Working hours that hold the current time with room on both sides, so a test passes at
+        /// any hour: from an hour before now (at least 00:00) to 23:59, lunch left out of the day.
+        /// </summary>
+        public static void AroundNow(Ortak.Ayarlar ayarlar)
+        {
+            byte start = (byte)Math.Max(0, DateTime.Now.Hour - 1);
+            ayarlar.MesaiBaslangic = new Time(start, 0);
+            ayarlar.MesaiBitis = new Time(23, 59);
+            ayarlar.TatilBaslangic = new Time(0, 0);
+            ayarlar.TatilBitis = new Time(0, 1);
+        }
+
+        /// <summary>
+        /// Opens the main window with its timer stopped; tests call the tick themselves.
+        /// </summary>
+        public static DailyTasks Open()
+        {
+            DailyTasks form = new DailyTasks();
+            Get<Timer>(form, "tiControl").Enabled = false;
+            form.Show();
+            return form;
+        }
+
+        public static T Get<T>(object target, string name)
+        {
+            FieldInfo field = target.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+            return (T)field.GetValue(target);
+        }
+
+        public static object Call(object target, string name, params object[] args)
+        {
+            return target.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).Invoke(target, args);
+        }
+
+        public static DataGridView Grid(DailyTasks form)
+        {
+            return Get<DataGridView>(form, "TasksList");
+        }
+
+        /// <summary>
+        /// The grid's rows as "order|task|start|end".
+        /// </summary>
+        public static string[] Rows(DailyTasks form)
+        {
+            DataGridView grid = Grid(form);
+            string[] rows = new string[grid.Rows.Count];
+            for (int i = 0; i < rows.Length; i++)
+            {
+                DataGridViewCellCollection c = grid.Rows[i].Cells;
+                rows[i] = c[0].Value + "|" + c[1].Value + "|" + c[2].Value + "|" + c[3].Value;
+            }
+            return rows;
+        }
+    }
+}
