@@ -867,6 +867,7 @@ namespace SimpleDailyTaskTimer
       this.LanvolixLink.TabStop = true;
       this.LanvolixLink.Text = "© Lanvolix - 2012";
       this.LanvolixLink.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+      this.LanvolixLink.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.LanvolixLink_LinkClicked);
       // 
       // niTrayIcon
       // 
