@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Specialized;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SimpleDailyTaskTimer;
 using Ortak = SimpleDailyTaskTimer.Surum._2.Ortak;
@@ -42,16 +43,43 @@ namespace SimpleDailyTaskTimer.Tests
         }
 
         /// <summary>
-        /// Working hours that hold the current time with room on both sides, so a test passes at
-        /// any hour: from an hour before now (at least 00:00) to 23:59, lunch left out of the day.
+        /// The whole day, 00:00-23:59, with lunch 12:00-13:00, planned from the working-day start.
         /// </summary>
-        public static void AroundNow(Ortak.Ayarlar ayarlar)
+        public static void AllDay(Ortak.Ayarlar ayarlar)
         {
+            AwayFromMidnight();
+            ayarlar.MesaiBaslangic = new Time(0, 0);
+            ayarlar.MesaiBitis = new Time(23, 59);
+            ayarlar.TatilBaslangic = new Time(12, 0);
+            ayarlar.TatilBitis = new Time(13, 0);
+        }
+
+        /// <summary>
+        /// Planned from the current time, in working hours from the hour before now (00:00 at the
+        /// earliest) to 23:59, with a one-minute lunch at their start, so the first task is running
+        /// now at any hour.
+        /// </summary>
+        public static void FromNow(Ortak.Ayarlar ayarlar)
+        {
+            AwayFromMidnight();
             byte start = (byte)Math.Max(0, DateTime.Now.Hour - 1);
             ayarlar.MesaiBaslangic = new Time(start, 0);
             ayarlar.MesaiBitis = new Time(23, 59);
-            ayarlar.TatilBaslangic = new Time(0, 0);
-            ayarlar.TatilBitis = new Time(0, 1);
+            ayarlar.TatilBaslangic = new Time(start, 0);
+            ayarlar.TatilBitis = new Time(start, 1);
+            ayarlar.BaslangicOlarakSuAniKullan = true;
+        }
+
+        /// <summary>
+        /// The day's plan ends at 23:59 and a one-minute lunch may start at 00:00: a test that
+        /// reads the clock waits out the minutes around midnight.
+        /// </summary>
+        private static void AwayFromMidnight()
+        {
+            while ((DateTime.Now.Hour == 23 && DateTime.Now.Minute >= 58) || (DateTime.Now.Hour == 0 && DateTime.Now.Minute < 2))
+            {
+                Thread.Sleep(1000);
+            }
         }
 
         /// <summary>
@@ -60,7 +88,7 @@ namespace SimpleDailyTaskTimer.Tests
         public static DailyTasks Open()
         {
             DailyTasks form = new DailyTasks();
-            Get<Timer>(form, "tiControl").Enabled = false;
+            Get<System.Windows.Forms.Timer>(form, "tiControl").Enabled = false;
             form.Show();
             return form;
         }
@@ -79,6 +107,35 @@ namespace SimpleDailyTaskTimer.Tests
         public static DataGridView Grid(DailyTasks form)
         {
             return Get<DataGridView>(form, "TasksList");
+        }
+
+        /// <summary>
+        /// Makes the first row of the named task the current one, as a click on it does.
+        /// </summary>
+        public static void Select(DailyTasks form, string task)
+        {
+            DataGridView grid = Grid(form);
+            foreach (DataGridViewRow row in grid.Rows)
+            {
+                if ((string)row.Cells[1].Value == task)
+                {
+                    grid.CurrentCell = row.Cells[1];
+                    return;
+                }
+            }
+            throw new ArgumentException(task);
+        }
+
+        /// <summary>
+        /// The first grid row of the named task as "order|task|start|end".
+        /// </summary>
+        public static string Row(DailyTasks form, string task)
+        {
+            foreach (string row in Rows(form))
+            {
+                if (row.Split('|')[1] == task) return row;
+            }
+            return null;
         }
 
         /// <summary>
