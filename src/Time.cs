@@ -141,12 +141,12 @@ namespace SimpleDailyTaskTimer
         {
             decimal dTotalMinutes = this.TotalMinutes + Minutes;
             byte bHour = HelperLayer.ToByte(System.Math.Floor(dTotalMinutes / 60));
-            byte bMinute = HelperLayer.ToByte(Math.Floor(dTotalMinutes - (bHour * 60)));
-            byte bSecond = HelperLayer.ToByte((dTotalMinutes - (bHour * 60) - bMinute) * 60);
             if (bHour > 23)
             {
                 bHour = 23;
             }
+            byte bMinute = HelperLayer.ToByte(Math.Floor(dTotalMinutes - (bHour * 60)));
+            byte bSecond = HelperLayer.ToByte((dTotalMinutes - (bHour * 60) - bMinute) * 60);
             if (bMinute > 59)
             {
                 bMinute = 59;
