@@ -1961,6 +1961,8 @@ namespace SimpleDailyTaskTimer
       this.tTabloOlusturuluyor = true;
 
       this.TasksList.DataSource = this.gorevKontrol.GorevTablosuVeriKaynaginiAl(this.Gorevler);
+      // Mono raises no RowsAdded for bound rows, so the row colours are applied here as well.
+      this.TasksList_RowsAdded(this.TasksList, null);
 
       this.tTabloOlusturuluyor = false;
     }

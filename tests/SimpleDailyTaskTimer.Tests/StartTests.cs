@@ -1,3 +1,4 @@
+using System.Drawing;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,6 +22,7 @@ namespace SimpleDailyTaskTimer.Tests
                     "|Lunch Break|12:00 PM|1:00 PM",
                     "1|Report|1:00 PM|4:00 PM",
                     "2|Meeting|4:00 PM|5:00 PM" }, Planner.Rows(form));
+                Assert.Equal(Color.Green, Planner.Grid(form).Rows[1].DefaultCellStyle.BackColor);
             }
         }
     }
