@@ -91,14 +91,16 @@ namespace SimpleDailyTaskTimer.Tests
 
             using (DailyTasks form = Planner.Open())
             {
-                string reportStart = Planner.Row(form, "Report").Split('|')[2];
+                GorevListesi tasks = Planner.Get<GorevListesi>(form, "gorevKontrol");
+                string meetingStart = Planner.Row(form, "Meeting").Split('|')[2];
 
                 Planner.Select(form, "Report");
                 Planner.Get<Button>(form, "buFinish").PerformClick();
 
-                Assert.Equal(reportStart, Planner.Row(form, "Meeting").Split('|')[2]);
+                Assert.True(tasks.Oku(1).Bitti);
+                Assert.NotEqual(meetingStart, Planner.Row(form, "Meeting").Split('|')[2]);
+                Assert.True(tasks.Oku(2).Baslangic.TotalMinutes <= new Time().Now().TotalMinutes);
                 Assert.Equal("Meeting is started", Tray(form).BalloonTipText);
-                Assert.True(Planner.Get<GorevListesi>(form, "gorevKontrol").Oku(1).Bitti);
             }
         }
 

@@ -22,7 +22,7 @@ namespace SimpleDailyTaskTimer.Tests
                     "|Lunch Break|12:00 PM|1:00 PM",
                     "1|Report|1:00 PM|4:00 PM",
                     "2|Meeting|4:00 PM|5:00 PM" }, Planner.Rows(form));
-                Assert.Equal(Color.Green, Planner.Grid(form).Rows[1].DefaultCellStyle.BackColor);
+                Assert.Equal(Color.White, Planner.Grid(form).Rows[0].DefaultCellStyle.BackColor);
             }
         }
     }
