@@ -19,7 +19,7 @@ namespace SimpleDailyTaskTimer.Tests
         /// </summary>
         private static string Fit(DailyTasks form, int[] working, int[] lunch)
         {
-            typeof(DailyTasks).GetField("tInitializingForm", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, true);
+            Planner.Set(form, "tInitializingForm", true);
             string[] names = { "bStartHour", "bStartMinute", "bEndHour", "bEndMinute", "bLunchStartHour", "bLunchStartMinute", "bLunchEndHour", "bLunchEndMinute" };
             for (int i = 0; i < 8; i++)
             {

@@ -136,7 +136,7 @@ namespace SimpleDailyTaskTimer.Tests
                 Assert.False(tasks.Oku(1).Bitti);
 
                 tasks.Durdur(1);
-                typeof(DailyTasks).GetField("dLastCheck", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(form, DateTime.Now.AddDays(-1));
+                Planner.Set(form, "dLastCheck", DateTime.Now.AddDays(-1));
                 Tick(form);
                 Assert.False(tasks.Oku(1).Bitti);
 
