@@ -1997,7 +1997,7 @@ namespace SimpleDailyTaskTimer
 
             Gorevler = this.gorevKontrol.Gorevler;
 
-            TabloyuOlustur();
+            tHucreGuncellendi = true;
           }
           else
           {
@@ -2017,7 +2017,7 @@ namespace SimpleDailyTaskTimer
           }
 
           Gorevler = this.gorevKontrol.Gorevler;
-          TabloyuOlustur();
+          tHucreGuncellendi = true;
         }
 
         // Moves a task only if the edited order number differs from the row's previous one and
@@ -2026,7 +2026,7 @@ namespace SimpleDailyTaskTimer
         {
           this.gorevKontrol.GorevinYeriniDegistir(this.iSonGorevNo, HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value));
           Gorevler = this.gorevKontrol.Gorevler;
-          this.TabloyuOlustur();
+          tHucreGuncellendi = true;
         }
       }
     }
