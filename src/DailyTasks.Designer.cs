@@ -610,7 +610,6 @@ namespace SimpleDailyTaskTimer
       this.colOrder.DefaultCellStyle = dataGridViewCellStyle1;
       this.colOrder.HeaderText = "Order No";
       this.colOrder.Name = "colOrder";
-      this.colOrder.ReadOnly = true;
       this.colOrder.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
       this.colOrder.Width = 83;
       // 

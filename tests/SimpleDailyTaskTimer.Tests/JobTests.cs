@@ -245,11 +245,16 @@ namespace SimpleDailyTaskTimer.Tests
                 GorevListesi tasks = Planner.Get<GorevListesi>(form, "gorevKontrol");
 
                 Planner.Select(form, "Meeting");
-                grid.CurrentRow.Cells[1].Value = "Call";
+                grid.BeginEdit(true);
+                grid.EditingControl.Text = "Call";
+                Planner.Call(grid, "ProcessDialogKey", Keys.Enter);
+                Tick(form);
                 Assert.Equal("Call", tasks.Oku(2).Ad);
+                Assert.NotNull(Planner.Row(form, "Call"));
 
                 Planner.Select(form, "Call");
                 grid.CurrentRow.Cells[9].Value = "60";
+                Tick(form);
                 Assert.IsType<Ortak.SabitSureliGorev>(tasks.Oku(2));
                 Assert.Equal("2|Call|10:59 PM|11:59 PM", Planner.Row(form, "Call"));
 
@@ -258,7 +263,9 @@ namespace SimpleDailyTaskTimer.Tests
                 Assert.IsType<Ortak.OtomatikSureliGorev>(tasks.Oku(2));
 
                 Planner.Select(form, "Call");
+                Assert.False(grid.CurrentRow.Cells[0].ReadOnly);
                 grid.CurrentRow.Cells[0].Value = "1";
+                Tick(form);
                 Assert.Equal(new[] { "1|Call|12:00 AM|11:29 AM", "2|Report|11:29 AM|12:00 PM" }, new[] { Planner.Rows(form)[0], Planner.Rows(form)[1] });
             }
         }
