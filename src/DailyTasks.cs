@@ -1953,8 +1953,8 @@ namespace SimpleDailyTaskTimer
     }
 
     /// <summary>
-    /// The grid is rebound to a fresh data source, so per-row styles and read-only flags are lost
-    /// and must be applied again after each call.
+    /// The grid is rebound to a fresh data source, so per-row styles and read-only flags are lost;
+    /// the row colours are applied again here, the read-only flags after each call.
     /// </summary>
     private void TabloyuOlustur()
     {
