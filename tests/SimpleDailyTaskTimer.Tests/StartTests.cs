@@ -1,5 +1,9 @@
+using System;
 using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
+using SimpleDailyTaskTimer.Surum._2.IsKatmani;
+using SimpleDailyTaskTimer.Surum._2.KontrolKatmani;
 using Xunit;
 
 namespace SimpleDailyTaskTimer.Tests
@@ -23,6 +27,27 @@ namespace SimpleDailyTaskTimer.Tests
                     "1|Report|1:00 PM|4:00 PM",
                     "2|Meeting|4:00 PM|5:00 PM" }, Planner.Rows(form));
                 Assert.Equal(Color.White, Planner.Grid(form).Rows[0].DefaultCellStyle.BackColor);
+            }
+        }
+
+        /// <summary>
+        /// Planned from now, the day's minutes have a fraction while the clock's seconds are not 0:
+        /// a fixed task of the whole minutes leaves no room for the next fixed task, but some for an
+        /// automatic one.
+        /// </summary>
+        [Fact]
+        public void SavedTasksAfterOneThatNoLongerFitsStillLoad()
+        {
+            Planner.Save(Planner.FromNow);
+            while (DateTime.Now.Second < 1 || DateTime.Now.Second > 55)
+            {
+                Thread.Sleep(100);
+            }
+            Planner.Save(Planner.FromNow, "Report", (int)new Gorev().ToplamSureyiAl(), "Call", 10, "Mail", 0);
+
+            using (DailyTasks form = Planner.Open())
+            {
+                Assert.Equal(new[] { "1 Report", "2 Mail" }, Planner.Get<GorevListesi>(form, "gorevKontrol").Gorevler.ConvertAll(task => task.SiraNo + " " + task.Ad));
             }
         }
     }

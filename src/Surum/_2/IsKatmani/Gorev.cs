@@ -38,13 +38,13 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
                     {
                         sdtGorev = new Ortak.SabitSureliGorev(); 
                     }
-                    sdtGorev.SiraNo = siraNo;
+                    sdtGorev.SiraNo = GorevListesi.Count + 1;
                     sdtGorev.Ad = Task;
                     sdtGorev.Baslangic = new Time();
                     sdtGorev.Bitis = new Time();
                     sdtGorev.Sure = Duration;
-                    // Each task is inserted at SiraNo minus 1. This only works because order
-                    // numbers are handed out in order, starting from 1.
+                    // Each task is inserted at SiraNo minus 1, so it takes the next place in the
+                    // list; a task that Ekle leaves out for want of time leaves no gap.
                     GorevListesi = Ekle(GorevListesi, sdtGorev);
                 }
             }
