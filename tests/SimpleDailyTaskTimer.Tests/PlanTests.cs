@@ -57,6 +57,14 @@ namespace SimpleDailyTaskTimer.Tests
         }
 
         [Fact]
+        public void WorkingDayThatStartsAsLunchEndsIsAllWorkingTime()
+        {
+            Planner.Save(a => { a.MesaiBaslangic = new Time(13, 0); a.TatilBaslangic = new Time(12, 0); a.TatilBitis = new Time(13, 0); });
+
+            Assert.Equal(300, new Gorev().ToplamSureyiAl());
+        }
+
+        [Fact]
         public void UpdateSwitchesBetweenFixedAndAutomaticAndMoveShiftsTheTasksBetween()
         {
             Planner.Save(Planner.AllDay);

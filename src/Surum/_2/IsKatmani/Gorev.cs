@@ -282,7 +282,7 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
             if (dtSuan.TotalMinutes < ayarlar.MesaiBitis.TotalMinutes & dtSuan.TotalMinutes >= ayarlar.MesaiBaslangic.TotalMinutes)
             {
                 if (dtSuan.TotalMinutes < ayarlar.TatilBaslangic.TotalMinutes ) hesaplanmaDakikasi = ayarlar.MesaiBitis.TotalMinutes - dtSuan.TotalMinutes - (ayarlar.TatilBitis.TotalMinutes - ayarlar.TatilBaslangic.TotalMinutes);
-                if (dtSuan.TotalMinutes > ayarlar.TatilBitis.TotalMinutes ) hesaplanmaDakikasi = ayarlar.MesaiBitis.TotalMinutes - dtSuan.TotalMinutes;
+                if (dtSuan.TotalMinutes >= ayarlar.TatilBitis.TotalMinutes ) hesaplanmaDakikasi = ayarlar.MesaiBitis.TotalMinutes - dtSuan.TotalMinutes;
                 // Inside the lunch break, counting starts from the lunch end.
                 if (dtSuan.TotalMinutes >= ayarlar.TatilBaslangic.TotalMinutes & dtSuan.TotalMinutes < ayarlar.TatilBitis.TotalMinutes) hesaplanmaDakikasi = ayarlar.MesaiBitis.TotalMinutes - ayarlar.TatilBitis.TotalMinutes;
             }
