@@ -660,13 +660,13 @@ namespace SimpleDailyTaskTimer
                     }
 
                 }
-                // If no minutes are left or no task is left to share them, every task is marked
-                // finished.
-                if (TotalWorkHours > 0 && countTasks > 0)
+                // If no minutes are left, every task is marked finished.
+                if (TotalWorkHours > 0)
                 {
                     // For example, 300 minutes left with one 60-minute fixed task and three open
-                    // shared tasks gives (300 - 60) / 3 = 80 minutes each.
-                    double TaskTime = TotalWorkHours / Convert.ToDouble(countTasks);
+                    // shared tasks gives (300 - 60) / 3 = 80 minutes each; with no shared task,
+                    // only the fixed tasks are timed.
+                    double TaskTime = countTasks > 0 ? TotalWorkHours / Convert.ToDouble(countTasks) : 0;
                     dtForm.TaskTime = TaskTime;
                     dtForm.TotalTime = TotalWorkHours;
                     double minutesToAdd = TaskTime;

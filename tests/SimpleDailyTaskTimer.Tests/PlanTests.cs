@@ -65,6 +65,19 @@ namespace SimpleDailyTaskTimer.Tests
         }
 
         [Fact]
+        public void FirstPlannerTimesFixedTasksWhenNoTaskIsAutomatic()
+        {
+            Planner.AwayFromMidnight();
+            DailyTask report = new DailyTask { OrderNo = 1, Task = "Report", Duration = 1 };
+            DailyTasksForm day = new DailyTasksForm { WorkingHoursEndHour = 23, WorkingHoursEndMinute = 59, LunchBreakStartHour = 12, LunchBreakEndHour = 13, Language = "EN-US", Tasks = new List<DailyTask> { report } };
+
+            new BusinessLayer().CalculateTaskTimes(day);
+
+            Assert.False(report.AlarmTriggered);
+            Assert.NotNull(report.Start);
+        }
+
+        [Fact]
         public void UpdateSwitchesBetweenFixedAndAutomaticAndMoveShiftsTheTasksBetween()
         {
             Planner.Save(Planner.AllDay);

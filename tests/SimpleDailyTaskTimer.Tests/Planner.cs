@@ -74,7 +74,7 @@ namespace SimpleDailyTaskTimer.Tests
         /// The day's plan ends at 23:59 and a one-minute lunch may start at 00:00: a test that
         /// reads the clock waits out the minutes around midnight.
         /// </summary>
-        private static void AwayFromMidnight()
+        public static void AwayFromMidnight()
         {
             while ((DateTime.Now.Hour == 23 && DateTime.Now.Minute >= 58) || (DateTime.Now.Hour == 0 && DateTime.Now.Minute < 2))
             {
