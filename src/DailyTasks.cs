@@ -2053,8 +2053,9 @@ namespace SimpleDailyTaskTimer
     }
 
     /// <summary>
-    /// Makes a grid row flash white and red 15 times at 50 ms steps, off the UI thread. Any
-    /// exception, such as a row disappearing, ends the blinking quietly.
+    /// Makes a grid row flash white and red 15 times at 50 ms steps. The steps are timed off the
+    /// UI thread; each colour is set, and painted, on it, where a row that has gone away is
+    /// skipped. Any exception, such as the grid being closed, ends the blinking quietly.
     /// </summary>
     private class BlinkRow
     {
@@ -2069,24 +2070,25 @@ namespace SimpleDailyTaskTimer
 
       public void Blink()
       {
+        Action<Color> boya = delegate (Color Renk)
+        {
+          if (this.dgvTasksList.Rows.Count > this.iRowIndex)
+          {
+            this.dgvTasksList.Rows[this.iRowIndex].DefaultCellStyle.BackColor = Renk;
+          }
+        };
+
         try
         {
           for (byte i = 0; i < 15; i++)
           {
-            if (this.dgvTasksList.Rows.Count >= this.iRowIndex)
-            {
-              this.dgvTasksList.Rows[this.iRowIndex].DefaultCellStyle.BackColor = Color.White;
+            this.dgvTasksList.BeginInvoke(boya, Color.White);
 
-              Application.DoEvents();
+            Thread.Sleep(50);
 
-              Thread.Sleep(50);
+            this.dgvTasksList.BeginInvoke(boya, Color.Red);
 
-              this.dgvTasksList.Rows[this.iRowIndex].DefaultCellStyle.BackColor = Color.Red;
-
-              Application.DoEvents();
-
-              Thread.Sleep(50);
-            }
+            Thread.Sleep(50);
           }
         }
         catch (Exception)

@@ -1,4 +1,7 @@
 using System;
+using System.Drawing;
+using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using SimpleDailyTaskTimer.Surum._2.KontrolKatmani;
 using Xunit;
@@ -306,6 +309,31 @@ namespace SimpleDailyTaskTimer.Tests
                 Tray(form).BalloonTipText = "";
                 Tick(form);
                 Assert.Equal("", Tray(form).BalloonTipText);
+            }
+        }
+
+        [Fact]
+        public void FinishedRowBlinksThroughTheWindowsOwnThread()
+        {
+            Planner.Save(Planner.AllDay, "Report", 60, "Meeting", 60);
+            Control.CheckForIllegalCrossThreadCalls = true;
+
+            using (DailyTasks form = Planner.Open())
+            {
+                DataGridView grid = Planner.Grid(form);
+                grid.Rows[1].DefaultCellStyle.BackColor = Color.Blue;
+                object blink = Activator.CreateInstance(typeof(DailyTasks).GetNestedType("BlinkRow", BindingFlags.NonPublic), 1, grid);
+                Thread thread = new Thread(() => Planner.Call(blink, "Blink"));
+
+                thread.Start();
+                while (thread.IsAlive)
+                {
+                    Application.DoEvents();
+                }
+                Application.DoEvents();
+                Control.CheckForIllegalCrossThreadCalls = false;
+
+                Assert.Equal(Color.Red, grid.Rows[1].DefaultCellStyle.BackColor);
             }
         }
 
