@@ -1159,12 +1159,15 @@ namespace SimpleDailyTaskTimer
 
       if (Version == 2 && TasksList.SelectedCells.Count > 0)
       {
-        gorevKontrol.Durdur(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value));
+        // Read before the table is rebuilt, which loses the selected row.
+        int iSiraNo = HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value);
+
+        gorevKontrol.Durdur(iSiraNo);
 
         Gorevler = gorevKontrol.Gorevler;
         TabloyuOlustur();
 
-        BaslayanGoreviBildir(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value));
+        BaslayanGoreviBildir(iSiraNo);
       }
     }
 
