@@ -638,6 +638,10 @@ namespace SimpleDailyTaskTimer
         menuItems.MenuItems.Add("Exit", new EventHandler(buClose_Click));
         menuItems.MenuItems[0].DefaultItem = true;
 
+        if (niTrayIcon.ContextMenu != null)
+        {
+          niTrayIcon.ContextMenu.Dispose();
+        }
         niTrayIcon.ContextMenu = menuItems;
       }
 
@@ -690,6 +694,10 @@ namespace SimpleDailyTaskTimer
         menuItems.MenuItems.Add("Çık", new EventHandler(buClose_Click));
         menuItems.MenuItems[0].DefaultItem = true;
 
+        if (niTrayIcon.ContextMenu != null)
+        {
+          niTrayIcon.ContextMenu.Dispose();
+        }
         niTrayIcon.ContextMenu = menuItems;
       }
     }
