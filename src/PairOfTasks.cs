@@ -1,19 +1,19 @@
 namespace SimpleDailyTaskTimer
 {
     /// <summary>
-    /// Holds two tasks and hands out clones through the getters, so a caller can't change the
-    /// stored tasks.
+    /// Holds two tasks, takes clones through the setters and hands out clones through the getters,
+    /// so a caller can't change the stored tasks.
     /// </summary>
     public class PairOfTasks
     {
 
         public DailyTask Task1 { 
             get{ return HelperLayer.CloneTask(dtTask1); } 
-            set { dtTask1 = value; }  
+            set { dtTask1 = HelperLayer.CloneTask(value); }  
         }
         public DailyTask Task2 { 
             get{ return HelperLayer.CloneTask(dtTask2); } 
-            set{ dtTask2 = value; }  
+            set{ dtTask2 = HelperLayer.CloneTask(value); }  
         }
         DailyTask dtTask1 = new DailyTask();
         DailyTask dtTask2 = new DailyTask();
