@@ -441,8 +441,8 @@ namespace SimpleDailyTaskTimer.Surum._2.KontrolKatmani
         /// <param name="SiraNo">Görevin sıra numarası</param>
         public bool Surdurulebilir(int SiraNo)
         {
-            // A positive number that matches no task makes Oku return null and this throws.
-            return SiraNo > 0 && Oku(SiraNo).Bitti;
+            // A number that matches no task, such as a stale selection, gives false.
+            return SiraNo > 0 && Oku(SiraNo) != null && Oku(SiraNo).Bitti;
         }
 
         /// <summary>
@@ -451,8 +451,8 @@ namespace SimpleDailyTaskTimer.Surum._2.KontrolKatmani
         /// <param name="SiraNo">Görevin sıra numarası</param>
         public bool Durdurulabilir(int SiraNo)
         {
-            // Same rule as Surdurulebilir: an unknown positive number throws.
-            return SiraNo > 0 && !Oku(SiraNo).Bitti;
+            // Same rule as Surdurulebilir: an unknown number gives false.
+            return SiraNo > 0 && Oku(SiraNo) != null && !Oku(SiraNo).Bitti;
         }
 
         /// <summary>
