@@ -424,7 +424,7 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
         }
         /// <summary>
         /// Like ToplamSureyiAl, but always measured from the current time. Up to the lunch start,
-        /// the whole lunch length is removed.
+        /// the whole lunch length is removed; inside the lunch, counting starts from its end.
         /// </summary>
         public decimal KalanSure()
         {
@@ -433,6 +433,7 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
             if (ayarlar.MesaiBitis.TotalMinutes <= dtSuan.TotalMinutes ) { return 0; }
             if (ayarlar.MesaiBaslangic.TotalMinutes >= dtSuan.TotalMinutes ) { return ToplamSureyiAl(); }
             if (ayarlar.TatilBaslangic.TotalMinutes >= dtSuan.TotalMinutes ) { return ayarlar.MesaiBitis.TotalMinutes - dtSuan.TotalMinutes - (ayarlar.TatilBitis.TotalMinutes - ayarlar.TatilBaslangic.TotalMinutes); }
+            if (ayarlar.TatilBitis.TotalMinutes > dtSuan.TotalMinutes ) { return ayarlar.MesaiBitis.TotalMinutes - ayarlar.TatilBitis.TotalMinutes; }
             return ayarlar.MesaiBitis.TotalMinutes - dtSuan.TotalMinutes ;
         }
         public List<Ortak.IGorev> GorevleriSirala(List<Ortak.IGorev> Gorevler)
