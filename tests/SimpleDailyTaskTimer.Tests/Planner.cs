@@ -72,11 +72,12 @@ namespace SimpleDailyTaskTimer.Tests
 
         /// <summary>
         /// The day's plan ends at 23:59 and a one-minute lunch may start at 00:00: a test that
-        /// reads the clock waits out the minutes around midnight.
+        /// reads the clock waits out the minutes around midnight, from 23:55, where the shares of
+        /// the day's last minutes can start in the same minute.
         /// </summary>
         public static void AwayFromMidnight()
         {
-            while ((DateTime.Now.Hour == 23 && DateTime.Now.Minute >= 58) || (DateTime.Now.Hour == 0 && DateTime.Now.Minute < 2))
+            while ((DateTime.Now.Hour == 23 && DateTime.Now.Minute >= 55) || (DateTime.Now.Hour == 0 && DateTime.Now.Minute < 2))
             {
                 Thread.Sleep(1000);
             }
