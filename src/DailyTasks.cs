@@ -2086,6 +2086,7 @@ namespace SimpleDailyTaskTimer
           if (this.dgvTasksList.Rows.Count > this.iRowIndex)
           {
             this.dgvTasksList.Rows[this.iRowIndex].DefaultCellStyle.BackColor = Renk;
+            this.dgvTasksList.InvalidateRow(this.iRowIndex);
           }
         };
 
