@@ -247,18 +247,16 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
              else
              {
                  SimpleDailyTaskTimer.Surum._2.Ortak.Ayarlar ayarlar  = new Ayarlar().Oku();
-                 Time xtBaslangic;
-                 DateTime ddtBaslangic = DateTime.Now;
-                 xtBaslangic = new Time( HelperLayer.ToByte(ddtBaslangic.Hour), HelperLayer.ToByte( DateTime.Now.Minute ));
-                 if (xtBaslangic.TotalMinutes < ayarlar.MesaiBaslangic.TotalMinutes)
+                 Time dtBaslangic = new Time( HelperLayer.ToByte(DateTime.Now.Hour), HelperLayer.ToByte( DateTime.Now.Minute ));
+                 if (dtBaslangic.TotalMinutes < ayarlar.MesaiBaslangic.TotalMinutes)
                  {
-                     xtBaslangic = ayarlar.MesaiBaslangic;
+                     dtBaslangic = ayarlar.MesaiBaslangic;
                  }
-                 if(xtBaslangic.TotalMinutes > ayarlar.TatilBaslangic.TotalMinutes & xtBaslangic.TotalMinutes < ayarlar.TatilBitis.TotalMinutes )
+                 if(dtBaslangic.TotalMinutes > ayarlar.TatilBaslangic.TotalMinutes & dtBaslangic.TotalMinutes < ayarlar.TatilBitis.TotalMinutes )
                  {
-                     xtBaslangic = ayarlar.TatilBitis;
+                     dtBaslangic = ayarlar.TatilBitis;
                  }
-                 return xtBaslangic;
+                 return dtBaslangic;
             }
         }
 
@@ -300,8 +298,8 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
         /// </summary>
         public BitenGorevKontrolSonucu BitenGorevleriIsaretle(List<Ortak.IGorev> Gorevler)
         {
-            BitenGorevKontrolSonucu yeniListe = new BitenGorevKontrolSonucu();
-            yeniListe.BitenGorevVar = false;
+            BitenGorevKontrolSonucu sonuc = new BitenGorevKontrolSonucu();
+            sonuc.BitenGorevVar = false;
             Time dtSuan = (new Time()).Now();
             foreach (Ortak.IGorev Gorev in Gorevler)
             {
@@ -309,18 +307,18 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
                     if (Gorev.Bitis.TotalMinutes <= dtSuan.TotalMinutes & Gorev.Bitti == false & Gorev.Baslangic.TotalMinutes != Gorev.Bitis.TotalMinutes)
                     {
                         Gorev.Bitti = true;
-                        yeniListe.BitenGorevVar = true;
+                        sonuc.BitenGorevVar = true;
                     }
             }
-            yeniListe.Gorevler = Gorevler;
-            return yeniListe;
+            sonuc.Gorevler = Gorevler;
+            return sonuc;
         }
 
         public bool OgleTatiliBasladi() {
             SimpleDailyTaskTimer.Surum._2.Ortak.Ayarlar ayarlar = ayarlarIsKatmani.Oku();
-            HelperLayer.TimeRange bir = new HelperLayer.TimeRange(ayarlar.TatilBaslangic, ayarlar.TatilBitis);
-            HelperLayer.TimeRange iki = new HelperLayer.TimeRange(DateTime.Now, DateTime.Now.AddMilliseconds(1));
-            return HelperLayer.CheckCollapseWith(bir,iki) == HelperLayer.TimeRangesCollapseCheckResult.SecondTimeRangeIsInsideFirstTimeRange;
+            HelperLayer.TimeRange cOgleTatili = new HelperLayer.TimeRange(ayarlar.TatilBaslangic, ayarlar.TatilBitis);
+            HelperLayer.TimeRange cSuAn = new HelperLayer.TimeRange(DateTime.Now, DateTime.Now.AddMilliseconds(1));
+            return HelperLayer.CheckCollapseWith(cOgleTatili,cSuAn) == HelperLayer.TimeRangesCollapseCheckResult.SecondTimeRangeIsInsideFirstTimeRange;
         }
 
         /// <summary>
@@ -330,43 +328,43 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
         /// </summary>
         public List<Ortak.IGorev> Guncelle(List<Ortak.IGorev> Gorevler, int SiraNo, string Ad, decimal Sure)
         {
-            bool hepsindenBuyukluk = false;
+            bool turDegisecek = false;
             int iSiraNo = 0;
             foreach (Ortak.IGorev Gorev in Gorevler)
             {
                 if (Gorev.SiraNo == SiraNo)
                 {
-                    if (Sure == 0 & Gorev is Ortak.SabitSureliGorev) { hepsindenBuyukluk = true; iSiraNo = Gorev.SiraNo; }
-                    if (Sure > 0 & Gorev is Ortak.OtomatikSureliGorev) { hepsindenBuyukluk = true; iSiraNo = Gorev.SiraNo; }
+                    if (Sure == 0 & Gorev is Ortak.SabitSureliGorev) { turDegisecek = true; iSiraNo = Gorev.SiraNo; }
+                    if (Sure > 0 & Gorev is Ortak.OtomatikSureliGorev) { turDegisecek = true; iSiraNo = Gorev.SiraNo; }
                     Gorev.Ad = Ad;
                     Gorev.Sure = Sure;
                     break;
                 }
             }
 
-            if (hepsindenBuyukluk)
+            if (turDegisecek)
             {
                 if (Gorevler[iSiraNo-1] is Ortak.OtomatikSureliGorev)
                 {
-                    Ortak.SabitSureliGorev kulllanilacak = new Ortak.SabitSureliGorev();
-                    kulllanilacak.SiraNo = Gorevler[iSiraNo - 1].SiraNo;
-                    kulllanilacak.Ad = Gorevler[iSiraNo - 1].Ad;
-                    kulllanilacak.Baslangic = Gorevler[iSiraNo - 1].Baslangic;
-                    kulllanilacak.Bitis = Gorevler[iSiraNo - 1].Bitis;
-                    kulllanilacak.Bitti = Gorevler[iSiraNo - 1].Bitti;
-                    kulllanilacak.Sure = Gorevler[iSiraNo - 1].Sure;
-                    Gorevler[iSiraNo - 1] = kulllanilacak;
+                    Ortak.SabitSureliGorev yeniGorev = new Ortak.SabitSureliGorev();
+                    yeniGorev.SiraNo = Gorevler[iSiraNo - 1].SiraNo;
+                    yeniGorev.Ad = Gorevler[iSiraNo - 1].Ad;
+                    yeniGorev.Baslangic = Gorevler[iSiraNo - 1].Baslangic;
+                    yeniGorev.Bitis = Gorevler[iSiraNo - 1].Bitis;
+                    yeniGorev.Bitti = Gorevler[iSiraNo - 1].Bitti;
+                    yeniGorev.Sure = Gorevler[iSiraNo - 1].Sure;
+                    Gorevler[iSiraNo - 1] = yeniGorev;
                 }
                 else if (Gorevler[iSiraNo - 1] is Ortak.SabitSureliGorev)
                 {
-                    Ortak.OtomatikSureliGorev kulllanilacak = new Ortak.OtomatikSureliGorev();
-                    kulllanilacak.SiraNo = Gorevler[iSiraNo - 1].SiraNo;
-                    kulllanilacak.Ad = Gorevler[iSiraNo - 1].Ad;
-                    kulllanilacak.Baslangic = Gorevler[iSiraNo - 1].Baslangic;
-                    kulllanilacak.Bitis = Gorevler[iSiraNo - 1].Bitis;
-                    kulllanilacak.Bitti = Gorevler[iSiraNo - 1].Bitti;
-                    kulllanilacak.Sure = Gorevler[iSiraNo - 1].Sure;
-                    Gorevler[iSiraNo - 1] = kulllanilacak;
+                    Ortak.OtomatikSureliGorev yeniGorev = new Ortak.OtomatikSureliGorev();
+                    yeniGorev.SiraNo = Gorevler[iSiraNo - 1].SiraNo;
+                    yeniGorev.Ad = Gorevler[iSiraNo - 1].Ad;
+                    yeniGorev.Baslangic = Gorevler[iSiraNo - 1].Baslangic;
+                    yeniGorev.Bitis = Gorevler[iSiraNo - 1].Bitis;
+                    yeniGorev.Bitti = Gorevler[iSiraNo - 1].Bitti;
+                    yeniGorev.Sure = Gorevler[iSiraNo - 1].Sure;
+                    Gorevler[iSiraNo - 1] = yeniGorev;
                 }
             }
             return Gorevler; 

@@ -31,9 +31,9 @@ namespace SimpleDailyTaskTimer.Surum._2.Ortak
             Bitis = Baslangic.Add(Sure);
 
 
-            HelperLayer.TimeRange range1 = new HelperLayer.TimeRange(OgleTatili.Baslangic.Hour, OgleTatili.Baslangic.Minute, OgleTatili.Bitis.Hour, OgleTatili.Bitis.Minute);
-            HelperLayer.TimeRange range2 = new HelperLayer.TimeRange(Baslangic.Hour, Baslangic.Minute, Bitis.Hour, Bitis.Minute);
-            switch (range2.CheckCollapseWith(range1))
+            HelperLayer.TimeRange cOgleTatili = new HelperLayer.TimeRange(OgleTatili.Baslangic.Hour, OgleTatili.Baslangic.Minute, OgleTatili.Bitis.Hour, OgleTatili.Bitis.Minute);
+            HelperLayer.TimeRange cGorev = new HelperLayer.TimeRange(Baslangic.Hour, Baslangic.Minute, Bitis.Hour, Bitis.Minute);
+            switch (cGorev.CheckCollapseWith(cOgleTatili))
             {
                 case HelperLayer.TimeRangesCollapseCheckResult.EndOfFirstTimeRangeCollapsesWithSecondTimeRange:
                     
