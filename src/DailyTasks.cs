@@ -144,7 +144,7 @@ namespace SimpleDailyTaskTimer
 
       ApplyLanguage();
 
-      lbVersion.Text = Application.ProductVersion.ToString();
+      lbVersion.Text = Application.ProductVersion;
 
       tInitializingForm = false;
 
@@ -218,7 +218,7 @@ namespace SimpleDailyTaskTimer
         // working start.
         case HelperLayer.TimeRangesCollapseCheckResult.FirstTimeRangeIsSameWithSecondTimeRange:
           {
-            if (tWorkingTimeRange.Minutes < 2 & tWorkingTimeRange.Minutes < 2)
+            if (tWorkingTimeRange.Minutes < 2)
             {
               if (tWorkingTimeRange.End.Hour == 23 & tWorkingTimeRange.End.Minute == 59)
               {
@@ -248,7 +248,7 @@ namespace SimpleDailyTaskTimer
         // it starts one minute later.
         case HelperLayer.TimeRangesCollapseCheckResult.SecondTimeRangeIsInsideFirstTimeRange:
           {
-            if (tWorkingTimeRange.Minutes < 2 & tWorkingTimeRange.Minutes < 2)
+            if (tWorkingTimeRange.Minutes < 2)
             {
               if (tWorkingTimeRange.End.Hour == 23 & tWorkingTimeRange.End.Minute == 59)
               {
@@ -342,7 +342,7 @@ namespace SimpleDailyTaskTimer
     private System.Diagnostics.Process CheckExistingInstance()
     {
       System.Diagnostics.Process Instance = System.Diagnostics.Process.GetCurrentProcess();
-      string strModuleName = Instance.MainModule.ModuleName.ToString();
+      string strModuleName = Instance.MainModule.ModuleName;
       string strProcessName = Path.GetFileNameWithoutExtension(strModuleName);
       System.Diagnostics.Process[] allPr = System.Diagnostics.Process.GetProcessesByName(strProcessName);
 

@@ -121,9 +121,7 @@ namespace SimpleDailyTaskTimer
                     }
                     else
                     {
-                        decimal minutesSet = Convert.ToDecimal((dEnd - dStart).TotalMinutes);
-
-                        return minutesSet;
+                        return Convert.ToDecimal((dEnd - dStart).TotalMinutes);
                     }
                 }
             }
@@ -463,7 +461,7 @@ namespace SimpleDailyTaskTimer
             {
                 foreach (string item in Properties.Settings.Default.Tasks)
                 {
-                    orderNo = ++orderNo;
+                    orderNo++;
                     DailyTask dtTask = new DailyTask();
                     dtTask.OrderNo = orderNo;
                     dtTask.Task = item;

@@ -43,9 +43,6 @@ namespace SimpleDailyTaskTimer
             dtTask1.AlarmTriggered = dtTask2.AlarmTriggered;
             dtTask1.Duration = dtTask2.Duration;
             dtTask1.LunchBreak = dtTask2.LunchBreak;
-            dtTask1.OrderNo = dtTask1.OrderNo;
-            dtTask1.Start = dtTask1.Start;
-            dtTask1.StartTime = dtTask1.StartTime;
             dtTask1.Task = dtTask2.Task;
             dtTask1.EndTime = dtTask1.StartTime.AddMinutes(dtTask2.EndTime.Subtract(dtTask2.StartTime).TotalMinutes);
             dtTask1.End = HelperLayer.ConvertTimeToStringWithCulture(dtTask1.EndTime, Language);

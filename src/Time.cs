@@ -181,8 +181,7 @@ namespace SimpleDailyTaskTimer
         public string TextWithCulture(string Culture)
         {
             DateTime dtNow = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day, bHour, bMinute, bSecond);
-            string time = dtNow.ToString("t", CultureInfo.CreateSpecificCulture(Culture));
-            return time;
+            return dtNow.ToString("t", CultureInfo.CreateSpecificCulture(Culture));
         }
         /// <summary>
         /// An instance method, although it reads only the system clock and never this object's

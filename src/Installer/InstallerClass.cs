@@ -35,8 +35,8 @@ namespace SimpleDailyTaskTimer.Installer
             {
                 // The working directory is set to the install folder first, so the started program
                 // resolves relative paths there rather than in the installer's directory.
-                Directory.SetCurrentDirectory(Path.GetDirectoryName((Assembly.GetExecutingAssembly().Location)));
-                Process.Start(Path.GetDirectoryName((Assembly.GetExecutingAssembly().Location)) + "\\SimpleDailyTaskTimer.exe");
+                Directory.SetCurrentDirectory(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location));
+                Process.Start(Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\SimpleDailyTaskTimer.exe");
             }
             catch
             {

@@ -86,7 +86,7 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
                 int iOtomatikGorevSayisi = OtomatikSureliGorevlerinMiktariniAl(Gorevler);
                 // Splits evenly; for example, 300 minutes minus 120 fixed, shared by 3 automatic
                 // tasks, gives 60 each.
-                decimal Sure = (Convert.ToDecimal(dToplamSure) - SabitSurelerinToplaminiAl(Gorevler)) / Convert.ToDecimal(iOtomatikGorevSayisi);
+                decimal Sure = (dToplamSure - SabitSurelerinToplaminiAl(Gorevler)) / Convert.ToDecimal(iOtomatikGorevSayisi);
                 // Once the working day is over, the task stays inserted, but durations and times
                 // are not recalculated.
                 if (ayarlar.MesaiBitis.TotalMinutes < new Time().Now().TotalMinutes) return Gorevler;
@@ -187,7 +187,7 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
             decimal Sure = 0;
             if (iOtomatikGorevSayisi > 0)
             {
-                Sure = (Convert.ToDecimal(dToplamSure) - SabitSurelerinToplaminiAl(Gorevler)) / Convert.ToDecimal(iOtomatikGorevSayisi);
+                Sure = (dToplamSure - SabitSurelerinToplaminiAl(Gorevler)) / Convert.ToDecimal(iOtomatikGorevSayisi);
             }
             if (Sure < 0) Sure = 0;
             foreach (Ortak.IGorev Gorev in Gorevler)
@@ -373,10 +373,8 @@ namespace SimpleDailyTaskTimer.Surum._2.IsKatmani
         public List<Ortak.IGorev> GorevinYeriniDegistir(List<Ortak.IGorev> GorevListesi, int KaynakSiraNo, int HedefSiraNo)
         {
             Ortak.IGorev GorevKaynak;
-            Ortak.IGorev GorevHedef;
 
             GorevKaynak = Oku(GorevListesi, KaynakSiraNo);
-            GorevHedef = Oku(GorevListesi, HedefSiraNo);
 
             // Shifts the tasks in between by one place toward the source position, then puts a
             // copy of the source at the target position. Order numbers are rewritten as the tasks

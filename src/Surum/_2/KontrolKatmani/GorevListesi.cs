@@ -240,7 +240,7 @@ namespace SimpleDailyTaskTimer.Surum._2.KontrolKatmani
                         SatirNesnesi.dEndTime = DateTime.MinValue;
                         // The break row counts as triggered once the current minute is past the
                         // break start, rounded to whole minutes.
-                        SatirNesnesi.tAlarmTriggered = new Time(HelperLayer.ToByte(DateTime.Now.Hour), HelperLayer.ToByte(DateTime.Now.Minute)).TotalMinutes > oOgleTatili.Baslangic.TotalMinutes ? true : false;
+                        SatirNesnesi.tAlarmTriggered = new Time(HelperLayer.ToByte(DateTime.Now.Hour), HelperLayer.ToByte(DateTime.Now.Minute)).TotalMinutes > oOgleTatili.Baslangic.TotalMinutes;
                         SatirNesnesi.tLunchBreak = true;
                         SatirNesnesi.iDuration = string.Format(new System.Globalization.CultureInfo(HelperLayer.Aciklama(Ayarlar.ArayuzDil)), "{0:0.00}", oOgleTatili.Sure);
                         SatirNesnesi.tAutomaticDuration = false;
@@ -290,7 +290,7 @@ namespace SimpleDailyTaskTimer.Surum._2.KontrolKatmani
                             SatirNesnesi.sEnd = oOgleTatili.Bitis.TextWithCulture(HelperLayer.Aciklama(Ayarlar.ArayuzDil));
                             SatirNesnesi.dStartTime = DateTime.MinValue;
                             SatirNesnesi.dEndTime = DateTime.MinValue;
-                            SatirNesnesi.tAlarmTriggered = new Time(HelperLayer.ToByte(DateTime.Now.Hour), HelperLayer.ToByte(DateTime.Now.Minute)).TotalMinutes > oOgleTatili.Baslangic.TotalMinutes ? true : false;
+                            SatirNesnesi.tAlarmTriggered = new Time(HelperLayer.ToByte(DateTime.Now.Hour), HelperLayer.ToByte(DateTime.Now.Minute)).TotalMinutes > oOgleTatili.Baslangic.TotalMinutes;
                             SatirNesnesi.tLunchBreak = true;
                             SatirNesnesi.iDuration = string.Format(new System.Globalization.CultureInfo(HelperLayer.Aciklama(Ayarlar.ArayuzDil)), "{0:0.00}", oOgleTatili.Sure);
                             SatirNesnesi.tAutomaticDuration = false;

@@ -50,7 +50,7 @@ namespace SimpleDailyTaskTimer.Surum._2.Ortak
         {
             // The end is first computed as if the task ran straight through; the lunch break is
             // accounted for only below.
-            Bitis = ((Time)Baslangic).Add(Sure);
+            Bitis = Baslangic.Add(Sure);
             //Görev öğle tatiline denk geliyor olabilir.
             HelperLayer.TimeRange cOgleTatili = new HelperLayer.TimeRange(OgleTatili.Baslangic.Hour, OgleTatili.Baslangic.Minute, OgleTatili.Bitis.Hour, OgleTatili.Bitis.Minute);
             HelperLayer.TimeRange cGorev = new HelperLayer.TimeRange(Baslangic.Hour, Baslangic.Minute, Bitis.Hour, Bitis.Minute);
@@ -63,8 +63,8 @@ namespace SimpleDailyTaskTimer.Surum._2.Ortak
                     // Minutes of the task that fell after the break started; they are resumed
                     // after the break ends. Example: 12:00 plus 60 gives 13:00, break 12:30–13:30,
                     // so 30 minutes carry over and the end becomes 14:00.
-                    decimal iFark = ((Time)Bitis).Difference(OgleTatili.Baslangic);
-                    Bitis = ((Time)OgleTatili.Bitis).Add(iFark);
+                    decimal iFark = Bitis.Difference(OgleTatili.Baslangic);
+                    Bitis = OgleTatili.Bitis.Add(iFark);
                     // If the shifted span minus the break length no longer equals the duration,
                     // both times are reset to zero so the task shows as unscheduled.
                     if (Bitis.TotalMinutes - Baslangic.TotalMinutes - cOgleTatili.Minutes != Sure)
