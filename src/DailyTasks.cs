@@ -1125,7 +1125,7 @@ namespace SimpleDailyTaskTimer
       {
         // The grid order number picks the task. Hours are rebuilt from now only when the active
         // task comes earlier than the resumed one.
-        gorevKontrol.Surdur(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value));
+        gorevKontrol.Surdur(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[iSiraKolonNo].Value));
 
         IGorev AktifGorev = gorevKontrol.AktifGoreviAl();
 
@@ -1135,7 +1135,7 @@ namespace SimpleDailyTaskTimer
         }
         else
         {
-          if (AktifGorev.SiraNo < HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value))
+          if (AktifGorev.SiraNo < HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[iSiraKolonNo].Value))
           {
             gorevKontrol.SaatleriAyarla(true);
           }
@@ -1168,7 +1168,7 @@ namespace SimpleDailyTaskTimer
       if (Version == 2 && TasksList.SelectedCells.Count > 0)
       {
         // Read before the table is rebuilt, which loses the selected row.
-        int iSiraNo = HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value);
+        int iSiraNo = HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[iSiraKolonNo].Value);
 
         gorevKontrol.Durdur(iSiraNo);
 
@@ -1583,10 +1583,10 @@ namespace SimpleDailyTaskTimer
 
         TasksList.ReadOnly = !gorevKontrol.Guncellenebilir(Task.OrderNo);
 
-        TasksList.Rows[e.RowIndex].Cells[9].ReadOnly = HelperLayer.ToBoolean(TasksList.Rows[e.RowIndex].Cells[8].Value);
-        TasksList.Rows[e.RowIndex].Cells[8].ReadOnly = HelperLayer.ToBoolean(TasksList.Rows[e.RowIndex].Cells[7].Value);
+        TasksList.Rows[e.RowIndex].Cells[iSureKolonNo].ReadOnly = HelperLayer.ToBoolean(TasksList.Rows[e.RowIndex].Cells[iOtomatikSureKolonNo].Value);
+        TasksList.Rows[e.RowIndex].Cells[iOtomatikSureKolonNo].ReadOnly = HelperLayer.ToBoolean(TasksList.Rows[e.RowIndex].Cells[7].Value);
 
-        iSonGorevNo = HelperLayer.ToInteger(TasksList.Rows[e.RowIndex].Cells[0].Value);
+        iSonGorevNo = HelperLayer.ToInteger(TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value);
       }
 
       if (Version == 1 && e.RowIndex > -1)
@@ -1634,7 +1634,7 @@ namespace SimpleDailyTaskTimer
 
       if (Version == 2 && TasksList.SelectedCells.Count > 0)
       {
-        gorevKontrol.Cikart(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[0].Value), false);
+        gorevKontrol.Cikart(HelperLayer.ToInteger(TasksList.Rows[TasksList.SelectedCells[0].RowIndex].Cells[iSiraKolonNo].Value), false);
 
         this.Gorevler = gorevKontrol.Gorevler;
 
@@ -2003,7 +2003,7 @@ namespace SimpleDailyTaskTimer
           if (HelperLayer.ToBoolean(this.TasksList.Rows[e.RowIndex].Cells[iOtomatikSureKolonNo].Value))
           {
             this.TasksList.Rows[e.RowIndex].Cells[iSureKolonNo].ReadOnly = true;
-            this.gorevKontrol.Guncelle(HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value), this.TasksList.Rows[e.RowIndex].Cells[1].Value.ToString(), 0);
+            this.gorevKontrol.Guncelle(HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value), this.TasksList.Rows[e.RowIndex].Cells[iAdKolonNo].Value.ToString(), 0);
             this.gorevKontrol.SaatleriAyarla(false);
 
             Gorevler = this.gorevKontrol.Gorevler;
@@ -2020,7 +2020,7 @@ namespace SimpleDailyTaskTimer
         {
           // The duration text has its "." changed to "," before conversion, so both separators are
           // accepted. Only a duration edit recomputes hours; a name edit does not.
-          this.gorevKontrol.Guncelle(HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value), this.TasksList.Rows[e.RowIndex].Cells[1].Value.ToString(), HelperLayer.ToDecimal(this.TasksList.Rows[e.RowIndex].Cells[iSureKolonNo].Value.ToString().Replace(".", ",")));
+          this.gorevKontrol.Guncelle(HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value), this.TasksList.Rows[e.RowIndex].Cells[iAdKolonNo].Value.ToString(), HelperLayer.ToDecimal(this.TasksList.Rows[e.RowIndex].Cells[iSureKolonNo].Value.ToString().Replace(".", ",")));
 
           if (e.ColumnIndex == iSureKolonNo)
           {
@@ -2033,9 +2033,9 @@ namespace SimpleDailyTaskTimer
 
         // Moves a task only if the edited order number differs from the row's previous one and
         // lies within 1 to the task count.
-        if (e.ColumnIndex == iSiraKolonNo && (this.iSonGorevNo != HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value)) && HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value) > 0 && HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value) <= this.Gorevler.Count)
+        if (e.ColumnIndex == iSiraKolonNo && (this.iSonGorevNo != HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value)) && HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value) > 0 && HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value) <= this.Gorevler.Count)
         {
-          this.gorevKontrol.GorevinYeriniDegistir(this.iSonGorevNo, HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[0].Value));
+          this.gorevKontrol.GorevinYeriniDegistir(this.iSonGorevNo, HelperLayer.ToInteger(this.TasksList.Rows[e.RowIndex].Cells[iSiraKolonNo].Value));
           Gorevler = this.gorevKontrol.Gorevler;
           tHucreGuncellendi = true;
         }
