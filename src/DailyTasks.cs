@@ -154,7 +154,7 @@ namespace SimpleDailyTaskTimer
 
       // Marks every Version 1 task as alarmed and dated yesterday, so the first tick sees a day
       // change and recalculates all times from scratch.
-      PrepareTestData();
+      MarkTasksForRecalculation();
 
       tPauseTimer = false;
     }
@@ -1247,7 +1247,7 @@ namespace SimpleDailyTaskTimer
       niTrayIcon.Text = (sMessage.Length > 63 ? sMessage.Substring(0, 63) : sMessage);
     }
 
-    private void PrepareTestData()
+    private void MarkTasksForRecalculation()
     {
       foreach (DailyTask Task in dtlTasks)
       {

@@ -631,16 +631,16 @@ namespace SimpleDailyTaskTimer
                     }
                 }
 
-                double TotalWorkHours = 0;
+                double TotalWorkMinutes = 0;
                 // Lunch is taken off only when it ends after the start point and before the day
                 // ends. Otherwise all remaining minutes count as working time.
                 if ((lbEnd.Time().TotalMinutes > StartHour.Time().TotalMinutes) && (EndHour.Time().TotalMinutes > lbEnd.Time().TotalMinutes))
                 {
-                    TotalWorkHours = Convert.ToDouble((EndHour.Time().TotalMinutes - StartHour.Time().TotalMinutes) - (lbEnd.Time().TotalMinutes - lbStart.Time().TotalMinutes));
+                    TotalWorkMinutes = Convert.ToDouble((EndHour.Time().TotalMinutes - StartHour.Time().TotalMinutes) - (lbEnd.Time().TotalMinutes - lbStart.Time().TotalMinutes));
                 }
                 else
                 {
-                    TotalWorkHours = Convert.ToDouble((EndHour.Time().TotalMinutes - StartHour.Time().TotalMinutes));
+                    TotalWorkMinutes = Convert.ToDouble((EndHour.Time().TotalMinutes - StartHour.Time().TotalMinutes));
                 }
 
                 Int32 countTasks = FormData.Tasks.Count;
@@ -654,19 +654,19 @@ namespace SimpleDailyTaskTimer
                     }
                     if (!dt.AlarmTriggered && dt.Duration > 0)
                     {
-                        TotalWorkHours -= dt.Duration;
+                        TotalWorkMinutes -= dt.Duration;
                     }
 
                 }
                 // If no minutes are left, every task is marked finished.
-                if (TotalWorkHours > 0)
+                if (TotalWorkMinutes > 0)
                 {
                     // For example, 300 minutes left with one 60-minute fixed task and three open
                     // shared tasks gives (300 - 60) / 3 = 80 minutes each; with no shared task,
                     // only the fixed tasks are timed.
-                    double TaskTime = countTasks > 0 ? TotalWorkHours / Convert.ToDouble(countTasks) : 0;
+                    double TaskTime = countTasks > 0 ? TotalWorkMinutes / Convert.ToDouble(countTasks) : 0;
                     dtForm.TaskTime = TaskTime;
-                    dtForm.TotalTime = TotalWorkHours;
+                    dtForm.TotalTime = TotalWorkMinutes;
                     double minutesToAdd = TaskTime;
 
                     foreach (DailyTask dt in dtForm.Tasks)

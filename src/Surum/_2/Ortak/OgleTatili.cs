@@ -22,10 +22,10 @@ namespace SimpleDailyTaskTimer.Surum._2.Ortak
 
         public decimal KalanSure(OgleTatili OgleTatili)
         {
-            Time TempTime = new Time().Now();
+            Time Simdi = new Time().Now();
             // Minutes from now until Bitis, both counted from midnight; a break ending at 13:00
             // checked at 12:45 leaves 15.
-            decimal KalanSure = this.Bitis.TotalMinutes - TempTime.TotalMinutes;
+            decimal KalanSure = this.Bitis.TotalMinutes - Simdi.TotalMinutes;
             // A break already over reports 0 rather than a negative count.
             if (KalanSure < 0)
                 return 0;
